@@ -21,7 +21,9 @@ namespace NorthWindSampleApp.Tests
         public Site()
         {
             var root = Path.Combine(AppContext.BaseDirectory, "../../../..");
-            File.Delete(Path.Combine(root, "src/NorthWindSampleApp/App_Data/Northwind.db"));
+            var database = Path.Combine(root, "src/NorthWindSampleApp/App_Data/Northwind.db");
+            if (File.Exists(database))
+                File.Delete(database);
             var info = new ProcessStartInfo("bash", "start.sh") { WorkingDirectory = root };
             info.Environment["PORT"] = "8181";
             start = Process.Start(info);
