@@ -8,7 +8,6 @@ using System.Linq;
 
 namespace NorthWindLINQSampleAppDataService
 {
-    [Database(Name = "Northwind")]
     public class NorthwindDataContext : DataContext
     {
         public NorthwindDataContext()
