@@ -17,7 +17,7 @@ namespace NorthWindLINQSampleAppDataService
 
         private static DbConnection OpenConnection()
         {
-            // Open the database named in the app's configuration
+            // A connection to the database named in the app's configuration; LINQ to SQL opens it
             var setting = ConfigurationManager.ConnectionStrings["NorthwindConnectionString"];
             var connection = DbProviderFactories.GetFactory(setting.ProviderName).CreateConnection();
             connection.ConnectionString = setting.ConnectionString;
