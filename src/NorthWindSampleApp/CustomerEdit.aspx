@@ -7,7 +7,7 @@
 <body>
     <form id="form1" runat="server">
         <asp:Label ID="lblCustomerID" runat="server" Text="ID:" />
-        <asp:TextBox ID="txtCompanyID" runat="server" ReadOnly="true" />
+        <asp:TextBox ID="txtCustomerID" runat="server" ReadOnly="true" />
         <input type="hidden" id="hidCustomerID" runat="server" /><br />
         Company: <asp:TextBox ID="txtCompanyName" runat="server" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCompanyName" Text="*" /><br />

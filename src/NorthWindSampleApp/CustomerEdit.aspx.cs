@@ -28,7 +28,7 @@ namespace NorthWindSampleApp
                             where c.CustomerID == customerID
                             select c).Single();
 
-            txtCompanyID.Text = customer.CustomerID;
+            txtCustomerID.Text = customer.CustomerID;
             txtCompanyName.Text = customer.CompanyName;
             txtContactName.Text = customer.ContactName;
 

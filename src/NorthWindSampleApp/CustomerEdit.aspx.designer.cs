@@ -6,7 +6,7 @@ namespace NorthWindSampleApp
 
         protected global::System.Web.UI.WebControls.Label lblCustomerID;
 
-        protected global::System.Web.UI.WebControls.TextBox txtCompanyID;
+        protected global::System.Web.UI.WebControls.TextBox txtCustomerID;
 
         protected global::System.Web.UI.HtmlControls.HtmlInputHidden hidCustomerID;
 
