@@ -60,7 +60,7 @@ namespace NorthWindSampleApp
                         select c;
 
             // Check for non-zero count
-            return (query.Count().ToString() != "0");
+            return query.Count() != 0;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace NorthWindSampleApp
                 string customerId = string.Empty;
 
                 if (Request["CustomerID"] != null)
-                    customerId = Request["CustomerID"].ToString();
+                    customerId = Request["CustomerID"];
 
                 lblMessage.Text = "Are you sure you want to delete the customer id " + Server.HtmlEncode(customerId);
             }
@@ -35,7 +35,7 @@ namespace NorthWindSampleApp
             string customerId = string.Empty;
 
             if (Request["CustomerID"] != null)
-                customerId = Request["CustomerID"].ToString();
+                customerId = Request["CustomerID"];
 
             if (customerId.Length > 0)
             {
